@@ -450,8 +450,9 @@ namespace FitchnealClient
 
         if (moveInfo == -1)
         {
-          // the opponent wins
-          tempAlpha_max = Int32.MinValue;
+          // the opponent wins; one above Int32.MinValue, so the cutoff's beta_min - 1 below
+          // cannot wrap round to Int32.MaxValue, the score of a win
+          tempAlpha_max = Int32.MinValue + 1;
         }
         else
         {
