@@ -1,6 +1,5 @@
 namespace FitchnealClient.Tests
 {
-  using System.Linq;
   using System.Reflection;
   using Xunit;
 
