@@ -36,35 +36,43 @@ namespace FitchnealClient
       String strServerIP = txtIPAddress.Text;
       // The server port is fixed; only the address comes from the text box.
       int nPort = 8112;
-      IPAddress ipAddress = IPAddress.Parse(strServerIP);
-      IPEndPoint ipEndPoint = new IPEndPoint(ipAddress, nPort);
-      sock.Connect(ipEndPoint);
-
-      // get started by requesting info from the server
-      // about our color assignment, then follow the steps
-      // of the server
-
-      String reply = recvLine();
-      // The first line from the server names our side. Any reply other than exactly "defender"
-      // makes us the attacker.
-      lblConnectStatus.Text = "Playing as the " + reply;
-      if (reply.Equals("defender"))
+      try
       {
-        // we are the defender
-        whichplayer = Board.DEFENDER;
+        IPAddress ipAddress = IPAddress.Parse(strServerIP);
+        IPEndPoint ipEndPoint = new IPEndPoint(ipAddress, nPort);
+        sock.Connect(ipEndPoint);
+
+        // get started by requesting info from the server
+        // about our color assignment, then follow the steps
+        // of the server
+
+        String reply = recvLine();
+        // The first line from the server names our side. Any reply other than exactly "defender"
+        // makes us the attacker.
+        lblConnectStatus.Text = "Playing as the " + reply;
+        if (reply.Equals("defender"))
+        {
+          // we are the defender
+          whichplayer = Board.DEFENDER;
+        }
+        else
+        {
+          // we are the attacker
+          whichplayer = Board.ATTACKER;
+        }
+
+        // force the label to update:
+        Application.DoEvents();
+
+        // now start trading messages according to the server's
+        // sent commands
+        playGame();
       }
-      else
+      catch (Exception ex) when (ex is FormatException || ex is SocketException || ex is IOException)
       {
-        // we are the attacker
-        whichplayer = Board.ATTACKER;
+        // not an IP address, no server there, or the server left: say so and stop
+        lblConnectStatus.Text = ex.Message;
       }
-
-      // force the label to update:
-      Application.DoEvents();
-
-      // now start trading messages according to the server's
-      // sent commands
-      playGame();
     }
 
     //sends a line terminated by a newline
@@ -96,6 +104,10 @@ namespace FitchnealClient
             gotString = true;
           }
           readLine += tempString;
+        }
+        else
+        {
+          throw new IOException("The server closed the connection.");
         }
       }
       return readLine.Trim();

@@ -45,6 +45,41 @@ namespace FitchnealClient.Tests
       Assert.Empty(illegal);
     }
 
+    [Fact]
+    public void ClientStopsWhenTheServerClosesTheConnection()
+    {
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 8112);
+      listener.Start();
+      Thread server = new Thread(() =>
+      {
+        using (Socket client = listener.AcceptSocket())
+        {
+          Send(client, "defender");
+        }
+      });
+      server.IsBackground = true;
+      server.Start();
+      try
+      {
+        using (ClientForm form = new ClientForm())
+        {
+          form.Show();
+          // A client that keeps reading the closed connection is stopped here after 10 s.
+          new Thread(() =>
+          {
+            Thread.Sleep(10000);
+            ((Socket)typeof(ClientForm).GetField("sock", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Close();
+          }) { IsBackground = true }.Start();
+          ((Button)form.Controls["btnConnect"]).PerformClick();
+          Assert.Equal("The server closed the connection.", form.Controls["lblConnectStatus"].Text);
+        }
+      }
+      finally
+      {
+        listener.Stop();
+      }
+    }
+
     // Runs the server on a thread of its own, presses Connect and returns the list box's last line.
     private string Play(string side, string lookahead, int maxMoves, Func<Board, string> opponentMove)
     {
