@@ -19,6 +19,7 @@ namespace FitchnealClient
     }
 
     Socket sock;
+    string pending = "";  // what the server sent after the last line read, for the next one
     Random rand = new Random();
     int whichplayer;  // will be set within connection
 
@@ -31,6 +32,7 @@ namespace FitchnealClient
       // start by starting a socket connection:
       //create the socket
       sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+      pending = "";
 
       //connect to the server
       String strServerIP = txtIPAddress.Text;
@@ -86,12 +88,11 @@ namespace FitchnealClient
     //gets until a carriage return or newline
     private String recvLine()
     {
-      // Reads 1024-byte chunks until a chunk contains CR or LF. Anything received after the
-      // terminator in that same chunk stays in the returned string. Only leading and trailing
-      // whitespace is trimmed.
+      // Reads 1024-byte chunks until the text, less leading whitespace, holds CR or LF. What
+      // follows the first line is kept for the next call. The line is trimmed.
       byte[] data = new Byte[1024];
-      bool gotString = false;
-      string readLine = "";
+      string readLine = pending.TrimStart();
+      bool gotString = readLine.IndexOfAny(new char[] { '\r', '\n' }) >= 0;
       while (!gotString)
       {
         string tempString = "";
@@ -99,18 +100,20 @@ namespace FitchnealClient
         if (recv > 0)
         {
           tempString = Encoding.ASCII.GetString(data, 0, recv);
-          if (tempString.IndexOf('\r') >= 0 || tempString.IndexOf('\n') >= 0)
+          readLine = (readLine + tempString).TrimStart();
+          if (readLine.IndexOf('\r') >= 0 || readLine.IndexOf('\n') >= 0)
           {
             gotString = true;
           }
-          readLine += tempString;
         }
         else
         {
           throw new IOException("The server closed the connection.");
         }
       }
-      return readLine.Trim();
+      int end = readLine.IndexOfAny(new char[] { '\r', '\n' });
+      pending = readLine.Substring(end + 1);
+      return readLine.Substring(0, end).Trim();
     }
 
     /// <summary>

@@ -35,7 +35,6 @@ namespace GameServerStub
       Socket[] sockets = { attacker, defender };
       string[] sides = { "attacker", "defender" };
       StreamReader[] readers = { new StreamReader(new NetworkStream(attacker)), new StreamReader(new NetworkStream(defender)) };
-      // The client reads one receive as one line, so each side line goes out alone.
       Send(attacker, "attacker");
       Send(defender, "defender");
       try
