@@ -75,6 +75,8 @@ namespace FitchnealClient
         // not an IP address, no server there, or the server left: say so and stop
         lblConnectStatus.Text = ex.Message;
       }
+      // the game is over, or never started
+      sock.Close();
     }
 
     //sends a line terminated by a newline
