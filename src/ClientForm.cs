@@ -212,8 +212,12 @@ namespace FitchnealClient
     // gets the optimal move with a minimax search and records it
     private string getAIMove(int whichplayer, Board b)
     {
-      // The search depth is the number typed or selected in the combo box.
-      int LOOKAHEAD = Convert.ToInt32(cboLookahead.Text);
+      // The search depth is the number typed or selected in the combo box, else its default, 4.
+      int LOOKAHEAD;
+      if (!Int32.TryParse(cboLookahead.Text, out LOOKAHEAD))
+      {
+        LOOKAHEAD = 4;
+      }
       
       String theMove = "";
       int returnVal = 0;
