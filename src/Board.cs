@@ -588,7 +588,7 @@ namespace FitchnealClient
                         // look left
                         int k;
                         // go all the way left
-                        for (k = i - 1; k > 0 && board[k, j] == EMPTY; k--)
+                        for (k = i - 1; k >= 0 && board[k, j] == EMPTY; k--)
                         {
                             // For each square the king could stop on, this adds the open lines to
                             // an edge perpendicular to the slide. The same edge square can be
@@ -596,7 +596,7 @@ namespace FitchnealClient
                             numKingWinIn2 += numKingWinsUpDown(k, j); // look up/down
                         }
                         // look right
-                        for (k = i + 1; k < (SIZE - 1) && board[k, j] == EMPTY; k++)
+                        for (k = i + 1; k < SIZE && board[k, j] == EMPTY; k++)
                         {
                             numKingWinIn2 += numKingWinsUpDown(k, j); // look up/down
                         }
