@@ -70,9 +70,11 @@ namespace FitchnealClient
         // sent commands
         playGame();
       }
-      catch (Exception ex) when (ex is FormatException || ex is SocketException || ex is IOException)
+      catch (Exception ex) when (ex is FormatException || ex is SocketException || ex is IOException ||
+        ex is ObjectDisposedException)
       {
-        // not an IP address, no server there, or the server left: say so and stop
+        // not an IP address, no server there, the server left, or a game started by Connect
+        // during this one has closed the socket: say so and stop
         lblConnectStatus.Text = ex.Message;
       }
       // the game is over, or never started
