@@ -95,8 +95,9 @@ namespace FitchnealClient
       // Reads 1024-byte chunks until the text, less leading whitespace, holds CR or LF. What
       // follows the first line is kept for the next call. The line is trimmed.
       byte[] data = new Byte[1024];
+      char[] lineEnds = new char[2] { '\r', '\n' };
       string readLine = pending.TrimStart();
-      bool gotString = readLine.IndexOfAny(new char[] { '\r', '\n' }) >= 0;
+      bool gotString = readLine.IndexOfAny(lineEnds) >= 0;
       while (!gotString)
       {
         string tempString = "";
@@ -105,7 +106,7 @@ namespace FitchnealClient
         {
           tempString = Encoding.ASCII.GetString(data, 0, recv);
           readLine = (readLine + tempString).TrimStart();
-          if (readLine.IndexOf('\r') >= 0 || readLine.IndexOf('\n') >= 0)
+          if (readLine.IndexOfAny(lineEnds) >= 0)
           {
             gotString = true;
           }
@@ -115,7 +116,7 @@ namespace FitchnealClient
           throw new IOException("The server closed the connection.");
         }
       }
-      int end = readLine.IndexOfAny(new char[] { '\r', '\n' });
+      int end = readLine.IndexOfAny(lineEnds);
       pending = readLine.Substring(end + 1);
       return readLine.Substring(0, end).Trim();
     }
