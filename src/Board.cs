@@ -235,22 +235,22 @@ namespace FitchnealClient
                 if (x2 >= 2 && board[x2 - 1, y2] == DEFENDER && board[x2 - 2, y2] == ATTACKER)
                 {
                     numCaptures += 1;
-                    board[x2 - 1, y2] = 0;
+                    board[x2 - 1, y2] = EMPTY;
                 }
                 if (y2 >= 2 && board[x2, y2 - 1] == DEFENDER && board[x2, y2 - 2] == ATTACKER)
                 {
                     numCaptures += 1;
-                    board[x2, y2 - 1] = 0;
+                    board[x2, y2 - 1] = EMPTY;
                 }
                 if (x2 < 7 && board[x2 + 1, y2] == DEFENDER && board[x2 + 2, y2] == ATTACKER)
                 {
                     numCaptures += 1;
-                    board[x2 + 1, y2] = 0;
+                    board[x2 + 1, y2] = EMPTY;
                 }
                 if (y2 < 7 && board[x2, y2 + 1] == DEFENDER && board[x2, y2 + 2] == ATTACKER)
                 {
                     numCaptures += 1;
-                    board[x2, y2 + 1] = 0;
+                    board[x2, y2 + 1] = EMPTY;
                 }
             }
             else
@@ -264,22 +264,22 @@ namespace FitchnealClient
                     if (x2 >= 2 && board[x2 - 1, y2] == ATTACKER && board[x2 - 2, y2] == DEFENDER)
                     {
                         numCaptures += 1;
-                        board[x2 - 1, y2] = 0;
+                        board[x2 - 1, y2] = EMPTY;
                     }
                     if (y2 >= 2 && board[x2, y2 - 1] == ATTACKER && board[x2, y2 - 2] == DEFENDER)
                     {
                         numCaptures += 1;
-                        board[x2, y2 - 1] = 0;
+                        board[x2, y2 - 1] = EMPTY;
                     }
                     if (x2 < 7 && board[x2 + 1, y2] == ATTACKER && board[x2 + 2, y2] == DEFENDER)
                     {
                         numCaptures += 1;
-                        board[x2 + 1, y2] = 0;
+                        board[x2 + 1, y2] = EMPTY;
                     }
                     if (y2 < 7 && board[x2, y2 + 1] == ATTACKER && board[x2, y2 + 2] == DEFENDER)
                     {
                         numCaptures += 1;
-                        board[x2, y2 + 1] = 0;
+                        board[x2, y2 + 1] = EMPTY;
                     }
                 }
             }
