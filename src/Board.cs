@@ -690,7 +690,7 @@ namespace FitchnealClient
         public int numAttackerCaptured()
         {
             // 20 is the starting attacker count, so this equals the attackers removed so far.
-            return (10 * 2) - numAttackerPieces();
+            return 20 - numAttackerPieces();
         }
 
         //  DEFENDER Heuristic Portion
@@ -713,7 +713,7 @@ namespace FitchnealClient
         public int numDefenderCaptured()
         {
             // 8 is the starting defender count, excluding the king.
-            return 4 * 2 - numDefenderPieces();
+            return 8 - numDefenderPieces();
         }
 
         // build movement list for ATTACKER
