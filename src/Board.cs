@@ -435,7 +435,7 @@ namespace FitchnealClient
         // king "denied" moves
         public int numKingMovesDenied()
         {
-            int numKingMovesDenied = 0;
+            int numKingMoves = 0;
             int i = 0, j = 0;
             // find the king
             for (i = 0; i < SIZE; i++)
@@ -448,31 +448,31 @@ namespace FitchnealClient
                         // go all the way left
                         for (int k = i - 1; k >= 0 && board[k, j] == EMPTY; k--)
                         {
-                            numKingMovesDenied++; // this move is valid
+                            numKingMoves++; // this move is valid
                         }
                         // go all the way right
                         for (int k = i + 1; k < SIZE && board[k, j] == EMPTY; k++)
                         {
-                            numKingMovesDenied++; // this move is valid
+                            numKingMoves++; // this move is valid
                         }
                         // go all the way up
                         for (int k = j - 1; k >= 0 && board[i, k] == EMPTY; k--)
                         {
-                            numKingMovesDenied++; // this move is valid
+                            numKingMoves++; // this move is valid
                         }
                         // go all the way down
                         for (int k = j + 1; k < SIZE && board[i, k] == EMPTY; k++)
                         {
-                            numKingMovesDenied++; // this move is valid
+                            numKingMoves++; // this move is valid
                         }
                         // 16 is the most squares a king can reach on a 9x9 board (8 along the row
                         // plus 8 along the column). For example, 5 reachable squares give 11
                         // denied.
-                        return (SIZE - 1) * 2 - numKingMovesDenied;
+                        return (SIZE - 1) * 2 - numKingMoves;
                     }
                 }
             }
-            return (SIZE - 1) * 2 - numKingMovesDenied;    //this should never be hit
+            return (SIZE - 1) * 2 - numKingMoves;    //this should never be hit
         }
 
         // counts the attackers next to the king, 0 to 4
