@@ -100,12 +100,10 @@ namespace FitchnealClient
       bool gotString = readLine.IndexOfAny(lineEnds) >= 0;
       while (!gotString)
       {
-        string tempString = "";
         int recv = sock.Receive(data);
         if (recv > 0)
         {
-          tempString = Encoding.ASCII.GetString(data, 0, recv);
-          readLine = (readLine + tempString).TrimStart();
+          readLine = (readLine + Encoding.ASCII.GetString(data, 0, recv)).TrimStart();
           if (readLine.IndexOfAny(lineEnds) >= 0)
           {
             gotString = true;
