@@ -274,7 +274,7 @@ namespace FitchnealClient
 
     private void txtIPAddress_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (e.KeyChar == 13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         // forward enter pressed onto the connect button
         btnConnect_Click(sender, e);
