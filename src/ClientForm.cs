@@ -293,18 +293,18 @@ namespace FitchnealClient
 	 * 		- Number of Defender pieces captured
 	 */
 
-    private int Heuristic(Board b, int whoseturn)
+    private int Heuristic(Board b, int originalplayer)
     {
       // Every leaf is scored from the point of view of the player searching, whichever side moves
       // at that leaf.
-      if (whoseturn == Board.ATTACKER)
+      if (originalplayer == Board.ATTACKER)
       {
         return (100 * b.numKingSurrounded()) - (200 * b.numKingWinIn1()) +
             (50 * b.numAttackerPieces()) + b.numKingMovesDenied() +
             50 * (b.numDefenderCaptured());
       }
       else
-      { // this else implies the rest => whoseturn == Board.DEFENDER
+      { // this else implies the rest => originalplayer == Board.DEFENDER
         return (200 * b.numKingWinIn1()) - (100 * b.numKingSurrounded()) +
             (150 * b.numAttackerCaptured()) + (5 * b.numKingWinIn2()) +
             (3 * b.numKingMoves());
