@@ -97,24 +97,20 @@ namespace FitchnealClient
       byte[] data = new Byte[1024];
       char[] lineEnds = new char[2] { '\r', '\n' };
       string readLine = pending.TrimStart();
-      bool gotString = readLine.IndexOfAny(lineEnds) >= 0;
-      while (!gotString)
+      int end = readLine.IndexOfAny(lineEnds);
+      while (end < 0)
       {
         int recv = sock.Receive(data);
         if (recv > 0)
         {
           readLine = (readLine + Encoding.ASCII.GetString(data, 0, recv)).TrimStart();
-          if (readLine.IndexOfAny(lineEnds) >= 0)
-          {
-            gotString = true;
-          }
+          end = readLine.IndexOfAny(lineEnds);
         }
         else
         {
           throw new IOException("The server closed the connection.");
         }
       }
-      int end = readLine.IndexOfAny(lineEnds);
       pending = readLine.Substring(end + 1);
       return readLine.Substring(0, end).Trim();
     }
